@@ -65,6 +65,87 @@ public class SurvivalLevelsManager : MonoBehaviour {
 		level_Objective = objective;
 	}
 	/// <summary>
+	/// Called by a dying animal with its name, as Levels_Objectives.Positions spells it. A name
+	/// that is no animal counts nothing.
+	/// </summary>
+	public void Animal_Hunted(string name)
+	{
+		int counter;
+		switch (name) {
+		case "deer":
+			counter = ++total_Deer_Hunt;
+			break;
+		case "giraffe":
+			counter = ++total_giraffe_Hunt;
+			break;
+		case "zebra":
+			counter = ++total_zebra_Hunt;
+			break;
+		case "lion":
+			counter = ++total_lion_Hunt;
+			break;
+		case "lioness":
+			counter = ++total_lioness_Hunt;
+			break;
+		case "tiger":
+			counter = ++total_tiger_Hunt;
+			break;
+		case "cheetah":
+			counter = ++total_cheetah_Hunt;
+			break;
+		case "buffalo":
+			counter = ++total_buffalo_Hunt;
+			break;
+		case "hipo":
+			counter = ++total_hipo_Hunt;
+			break;
+		case "heyna":
+			counter = ++total_heyna_Hunt;
+			break;
+		case "gorilla":
+			counter = ++total_gorilla_Hunt;
+			break;
+		case "elephant":
+			counter = ++total_elephant_Hunt;
+			break;
+		case "shark":
+			counter = ++total_shark_Hunt;
+			break;
+		case "dino":
+			counter = ++total_dino_Hunt;
+			break;
+		case "croco":
+			counter = ++total_croco_Hunt;
+			break;
+		case "carnotaurus":
+			counter = ++total_carnotaurus_Hunt;
+			break;
+		case "spinosaurus":
+			counter = ++total_spinosaurus_Hunt;
+			break;
+		case "tiranosaurus":
+			counter = ++total_tiranosaurus_Hunt;
+			break;
+		case "brachiosaurus":
+			counter = ++total_brachiosaurus_Hunt;
+			break;
+		case "brontosaurus":
+			counter = ++total_brontosaurus_Hunt;
+			break;
+		case "stegosaurus":
+			counter = ++total_stegosaurus_Hunt;
+			break;
+		case "ankylosaurus":
+			counter = ++total_ankylosaurus_Hunt;
+			break;
+		default:
+			return;
+		}
+		if (ObjectiveType_Name_Event != null) {
+			ObjectiveType_Name_Event (name, counter);
+		}
+	}
+	/// <summary>
 	/// Shows the fade and plays its clip backwards from the end, over the given seconds.
 	/// </summary>
 	public void FadeAnimReverse(float time)
