@@ -107,11 +107,7 @@ namespace UnityEngine
 		public Transform parent;
 	}
 
-	public class Behaviour : Component
-	{
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		internal bool started;
 
@@ -141,7 +137,7 @@ namespace UnityEngine
 		public float time, length, speed = 1f;
 	}
 
-	public class Animation : Behaviour
+	public class Animation : Component
 	{
 		public AnimationClip clip;
 		AnimationState state;
@@ -202,7 +198,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Engine
 	{
-		public const int FrameMilliseconds = 20;
+		const int FrameMilliseconds = 20;
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
 		static readonly List<Routine> routines = new List<Routine> ();
 		static long clock;
