@@ -157,7 +157,7 @@ public class Levels_Objectives : MonoBehaviour {
 		// With the intro on, the dialogue is delayed until the intro coroutine ends. Otherwise it
 		// opens right away.
 		if (Is_Start_Activity) {
-			StartCoroutine(delay_Extra_Aniation());
+			StartCoroutine(delay_Extra_Animation());
 		}
 		else {
 			levels_manager.game_Controller.Tutorial_Or_Objective_Dialogue();
@@ -668,7 +668,7 @@ public class Levels_Objectives : MonoBehaviour {
 	/// The intro sequence: show the strip, wait, fade back, hide the intro object, show the HUD
 	/// canvases, and then open the dialogue.
 	/// </summary>
-	IEnumerator delay_Extra_Aniation()
+	IEnumerator delay_Extra_Animation()
 	{
 		if (ExtraActivity_Strip) {
 			ExtraActivity_Strip.SetActive (true);
