@@ -689,7 +689,7 @@ public class Levels_Objectives : MonoBehaviour {
 		// Empty slots in the array are skipped, not treated as errors.
 		foreach (GameObject childs in ExtraActivity_H_Canvas) {
 			if (childs != null) {
-				childs.gameObject.SetActive (true);
+				childs.SetActive (true);
 			}
 		}
 		// The dialogue opens only now, after the intro, matching the non-intro branch in
